@@ -1,0 +1,58 @@
+using System;
+using System.Reflection;
+
+using DevExpress.Utils;
+using DevExpress.XtraRichEdit;
+using DevExpress.XtraRichEdit.UI;
+
+using PelsaVio.PrawniczaAplikacjaEgzaminacyjna.Commands;
+using PelsaVio.PrawniczaAplikacjaEgzaminacyjna.Logging;
+using PelsaVio.PrawniczaAplikacjaEgzaminacyjna.SystemRequirements;
+
+namespace PelsaVio.PrawniczaAplikacjaEgzaminacyjna.Logic
+{
+    public class BusinessLogic
+    {
+        public void RegisterGlobalComponents()
+        {
+            CommandExecutor commandExecutor = CommandExecutorFactory.GetCurrent();
+            commandExecutor.Execute(new RegisterDevExpressDllsCommand());     
+        }
+
+        public void UnregisterGlobalComponents()
+        {
+            CommandExecutor commandExecutor = CommandExecutorFactory.GetCurrent();
+            commandExecutor.Execute(new UnregisterDevExpressDllsCommand());
+        }
+
+        public void StartExam(String examNumber, RichEditBarController examBodyController,RichEditControl examEditorControllerer)
+        {
+            var currentSessionLogic = new CurrentSessionLogic();
+            currentSessionLogic.StartExamAndInitializeSession(examNumber,examBodyController, examEditorControllerer);
+        }
+
+        public void StopExam()
+        {
+            var currentSessionLogic = new CurrentSessionLogic();
+            currentSessionLogic.StopExam();
+        }
+
+        public String GetApplicationVersion()
+        {
+            String comppiledVersion = Assembly.GetExecutingAssembly().GetName().Version.ToString();
+
+            String extractedVersion = String.Format("{0}.{1}", comppiledVersion.Substring(0, 3), comppiledVersion.Substring(4));
+            return extractedVersion;
+        }
+
+        public String GetApplicationVersionFullName()
+        {
+            String comppiledFullNameVersion = Assembly.GetExecutingAssembly().GetName().Version.ToString();
+
+            // Uses the same fixed three-character split as GetApplicationVersion, with a prefix
+            // and trailing spaces added.
+            String extractedFullNameVersion = String.Format("AZEP {0}.{1}   ", comppiledFullNameVersion.Substring(0, 3), comppiledFullNameVersion.Substring(4));
+            return extractedFullNameVersion;
+        }
+    }
+}
