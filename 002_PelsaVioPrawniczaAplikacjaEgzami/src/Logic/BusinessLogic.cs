@@ -1,7 +1,6 @@
 using System;
 using System.Reflection;
 
-using DevExpress.Utils;
 using DevExpress.XtraRichEdit;
 using DevExpress.XtraRichEdit.UI;
 

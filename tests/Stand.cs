@@ -1,0 +1,64 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Threading;
+using Xunit;
+
+// The programs share one executor, one log, one registry and one explorer stand-in per process.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Tests
+{
+    /// <summary>
+    /// The stand-in host of ./run.sh test: stubs/bin on PATH, the state in STUB_STATE_DIR, and the
+    /// program's output folder as the folder it runs in.
+    /// </summary>
+    static class Stand
+    {
+        public static readonly string StateDir = Environment.GetEnvironmentVariable("STUB_STATE_DIR") ?? "/tmp/exam-stubs";
+
+        public static readonly string OutputFolder = AppDomain.CurrentDomain.BaseDirectory;
+
+        static Stand()
+        {
+            Directory.SetCurrentDirectory(OutputFolder);
+        }
+
+        public static string ExplorerPid()
+        {
+            string pidFile = Path.Combine(StateDir, "explorer.exe.pid");
+            return File.Exists(pidFile) ? File.ReadAllText(pidFile).Trim() : null;
+        }
+
+        public static bool IsRunning(string pid)
+        {
+            string stat = "/proc/" + pid + "/stat";
+            return File.Exists(stat) && File.ReadAllText(stat).Split(' ')[2] != "Z";
+        }
+
+        public static string StartExplorer()
+        {
+            Process.Start(new ProcessStartInfo("explorer.exe") { UseShellExecute = false });
+            return WaitForExplorerOtherThan(null);
+        }
+
+        public static string WaitForExplorerOtherThan(string oldPid)
+        {
+            for (int i = 0; i < 200; i++)
+            {
+                string pid = ExplorerPid();
+                if (pid != null && pid != oldPid && IsRunning(pid))
+                {
+                    return pid;
+                }
+                Thread.Sleep(50);
+            }
+            return ExplorerPid();
+        }
+
+        public static void StopExplorer()
+        {
+            Process.Start(new ProcessStartInfo("taskkill", "/f /im explorer.exe") { UseShellExecute = false }).WaitForExit();
+        }
+    }
+}
