@@ -9,6 +9,10 @@ export PATH="$root/stubs/bin:/usr/lib/mono/4.5:$PATH"
 export STUB_STATE_DIR="${STUB_STATE_DIR:-/tmp/exam-stubs}"
 export MONO_REGISTRY_PATH="${MONO_REGISTRY_PATH:-$root/stubs/registry}"
 export MONO_EVENTLOG_TYPE="${MONO_EVENTLOG_TYPE:-local:$STUB_STATE_DIR/eventlog}"
+build() {
+    local output
+    output="$(dotnet build -nologo -v q "$1")" || { echo "$output"; exit 1; }
+}
 command="$1"
 shift || true
 case "$command" in
@@ -25,7 +29,7 @@ case "$command" in
             xvfb-run -a dotnet test "$root/tests/Tests.csproj" "$@"
         ;;
     exam)
-        dotnet build -nologo -v q -clp:ErrorsOnly "$root/002_PelsaVioPrawniczaAplikacjaEgzami"
+        build "$root/002_PelsaVioPrawniczaAplikacjaEgzami"
         cd "$root/002_PelsaVioPrawniczaAplikacjaEgzami/bin/Debug/net48"
         if [ -z "$DISPLAY" ]; then
             exec xvfb-run -a mono PelsaVio.PrawniczaAplikacjaEgzaminacyjna.exe "$@"
@@ -33,7 +37,7 @@ case "$command" in
         exec mono PelsaVio.PrawniczaAplikacjaEgzaminacyjna.exe "$@"
         ;;
     explorer)
-        dotnet build -nologo -v q -clp:ErrorsOnly "$root/001_ExplorerManager"
+        build "$root/001_ExplorerManager"
         exec mono "$root/001_ExplorerManager/bin/Debug/net48/ExplorerManager64.exe" "$@"
         ;;
     *)
