@@ -19,7 +19,7 @@ case "$command" in
     test)
         missing=""
         for package in mono-devel xvfb xauth gcc; do
-            dpkg -s "$package" >/dev/null 2>&1 || missing="$missing $package"
+            dpkg-query -W -f '${Status}' "$package" 2>/dev/null | grep -q "ok installed" || missing="$missing $package"
         done
         if [ -n "$missing" ]; then
             apt-get update -q && DEBIAN_FRONTEND=noninteractive apt-get install -y -q $missing
