@@ -28,7 +28,7 @@ namespace Tests
                 editor.SelectedText = "Odpowiedz zdajacego";
                 Click(form, "stopButton");
 
-                string[] log = File.ReadAllLines(Directory.GetFiles(Stand.OutputFolder, "zdajacy_" + examNumber + "_*.log.txt").Single());
+                string[] log = File.ReadAllLines(Directory.GetFiles(".", "zdajacy_" + examNumber + "_*.log.txt").Single());
                 Assert.Equal(2, log.Length);
                 Assert.StartsWith("Start egzaminu nr " + examNumber, log[0]);
                 Assert.StartsWith("Koniec egzaminu nr " + examNumber, log[1]);

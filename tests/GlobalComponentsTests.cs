@@ -11,7 +11,6 @@ namespace Tests
         [Fact]
         public void RegisterPutsTheEditorIntoTheGacAndUnregisterTakesItOut()
         {
-            Assert.NotNull(Stand.OutputFolder);
             var businessLogic = new BusinessLogic();
             try
             {

@@ -10,19 +10,12 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// The stand-in host of ./run.sh test: stubs/bin on PATH, the state in STUB_STATE_DIR, and the
-    /// program's output folder as the folder it runs in.
+    /// The stand-in host of ./run.sh test: stubs/bin on PATH and the stand-ins' state in
+    /// STUB_STATE_DIR. The tests run in their output folder, where the programs keep their logs.
     /// </summary>
     static class Stand
     {
         public static readonly string StateDir = Environment.GetEnvironmentVariable("STUB_STATE_DIR") ?? "/tmp/exam-stubs";
-
-        public static readonly string OutputFolder = AppDomain.CurrentDomain.BaseDirectory;
-
-        static Stand()
-        {
-            Directory.SetCurrentDirectory(OutputFolder);
-        }
 
         public static string ExplorerPid()
         {

@@ -44,7 +44,7 @@ namespace Tests
 
         private static int LinesInLogs(string message)
         {
-            return Directory.GetFiles(Stand.OutputFolder, "zdajacy_*.log.txt").Sum(file => File.ReadAllLines(file).Count(line => line == message));
+            return Directory.GetFiles(".", "zdajacy_*.log.txt").Sum(file => File.ReadAllLines(file).Count(line => line == message));
         }
 
         private class FailingCommand : ICommand
