@@ -17,9 +17,7 @@ namespace Tests
                 Assert.True(Stand.IsRunning(oldPid));
 
                 ExplorerManager.Program.Main(new[] { "Restart" });
-                string newPid = Stand.WaitForExplorerOtherThan(oldPid);
-                Assert.NotEqual(oldPid, newPid);
-                Assert.True(Stand.IsRunning(newPid));
+                Assert.NotNull(Stand.WaitForExplorerOtherThan(oldPid));
                 Assert.False(Stand.IsRunning(oldPid));
             }
             finally

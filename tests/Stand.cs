@@ -46,7 +46,7 @@ namespace Tests
                 }
                 Thread.Sleep(50);
             }
-            return ExplorerPid();
+            return null;
         }
 
         public static void StopExplorer()

@@ -58,7 +58,7 @@ namespace Tests
 
             Assert.Equal(0, Registry.CurrentUser.OpenSubKey(TouchKey).GetValue("TouchGate"));
             Assert.Equal(0, Registry.CurrentUser.OpenSubKey(MultiTouchKey).GetValue("MultiTouchEnabled"));
-            Assert.NotEqual(oldExplorerPid, Stand.WaitForExplorerOtherThan(oldExplorerPid));
+            Assert.NotNull(Stand.WaitForExplorerOtherThan(oldExplorerPid));
         }
 
         [Fact]
