@@ -39,18 +39,20 @@ namespace PelsaVio.PrawniczaAplikacjaEgzaminacyjna.Logic
         public String GetApplicationVersion()
         {
             String comppiledVersion = Assembly.GetExecutingAssembly().GetName().Version.ToString();
+            int minorEnd = comppiledVersion.IndexOf('.', comppiledVersion.IndexOf('.') + 1);
 
-            String extractedVersion = String.Format("{0}.{1}", comppiledVersion.Substring(0, 3), comppiledVersion.Substring(4));
+            String extractedVersion = String.Format("{0}.{1}", comppiledVersion.Substring(0, minorEnd), comppiledVersion.Substring(minorEnd + 1));
             return extractedVersion;
         }
 
         public String GetApplicationVersionFullName()
         {
             String comppiledFullNameVersion = Assembly.GetExecutingAssembly().GetName().Version.ToString();
+            int minorEnd = comppiledFullNameVersion.IndexOf('.', comppiledFullNameVersion.IndexOf('.') + 1);
 
-            // Uses the same fixed three-character split as GetApplicationVersion, with a prefix
+            // Uses the same split after the minor part as GetApplicationVersion, with a prefix
             // and trailing spaces added.
-            String extractedFullNameVersion = String.Format("AZEP {0}.{1}   ", comppiledFullNameVersion.Substring(0, 3), comppiledFullNameVersion.Substring(4));
+            String extractedFullNameVersion = String.Format("AZEP {0}.{1}   ", comppiledFullNameVersion.Substring(0, minorEnd), comppiledFullNameVersion.Substring(minorEnd + 1));
             return extractedFullNameVersion;
         }
     }

@@ -16,6 +16,7 @@ namespace PelsaVio.PrawniczaAplikacjaEgzaminacyjna.SystemRequirements
             if (net35RegKey != null)
             {
                 object sp = net35RegKey.GetValue("SP");
+                net35RegKey.Close();
                 if (sp != null)
                 {
                     // Unboxes SP as int, which throws if the value is stored as any other registry
