@@ -29,16 +29,16 @@ case "$command" in
             xvfb-run -a dotnet test "$root/tests/Tests.csproj" "$@"
         ;;
     exam)
-        build "$root/002_PelsaVioPrawniczaAplikacjaEgzami"
-        cd "$root/002_PelsaVioPrawniczaAplikacjaEgzami/bin/Debug/net48"
+        build "$root/PelsaVio.PrawniczaAplikacjaEgzaminacyjna"
+        cd "$root/PelsaVio.PrawniczaAplikacjaEgzaminacyjna/bin/Debug/net48"
         if [ -z "$DISPLAY" ]; then
             exec xvfb-run -a mono PelsaVio.PrawniczaAplikacjaEgzaminacyjna.exe "$@"
         fi
         exec mono PelsaVio.PrawniczaAplikacjaEgzaminacyjna.exe "$@"
         ;;
     explorer)
-        build "$root/001_ExplorerManager"
-        exec mono "$root/001_ExplorerManager/bin/Debug/net48/ExplorerManager64.exe" "$@"
+        build "$root/ExplorerManager"
+        exec mono "$root/ExplorerManager/bin/Debug/net48/ExplorerManager64.exe" "$@"
         ;;
     *)
         echo "usage: $0 test|exam|explorer [ARGS]" >&2
