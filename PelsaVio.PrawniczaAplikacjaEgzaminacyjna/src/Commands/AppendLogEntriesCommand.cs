@@ -13,12 +13,12 @@ namespace PelsaVio.PrawniczaAplikacjaEgzaminacyjna.Commands
 {
     public class AppendLogEntriesCommand : CommandBase
     {
-        private String examinateCode;
+        private String examNumber;
         private RichEditBarController controller;
 
-        public AppendLogEntriesCommand(String examinateCode, RichEditBarController controller)
+        public AppendLogEntriesCommand(String examNumber, RichEditBarController controller)
         {
-            this.examinateCode = examinateCode;
+            this.examNumber = examNumber;
             this.controller = controller;
         }
 
@@ -56,11 +56,11 @@ namespace PelsaVio.PrawniczaAplikacjaEgzaminacyjna.Commands
             // Resets formatting at the caret so the appended text does not carry over the
             // candidate's styles.
             new ClearFormattingCommand(rich).Execute();
-            DocumentRange rangeNowiaste = doc.AppendText(builder.ToString());
+            DocumentRange appendedRange = doc.AppendText(builder.ToString());
 
             // Only the range just appended is changed to Arial 9, and the rest of the document
             // keeps its fonts.
-            var charPropsResult = doc.BeginUpdateCharacters(rangeNowiaste);
+            var charPropsResult = doc.BeginUpdateCharacters(appendedRange);
             charPropsResult.FontName = "Arial";
             charPropsResult.FontSize = 9;
             doc.EndUpdateCharacters(charPropsResult);

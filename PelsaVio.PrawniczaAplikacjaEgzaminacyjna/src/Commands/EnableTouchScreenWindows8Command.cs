@@ -36,12 +36,12 @@ namespace PelsaVio.PrawniczaAplikacjaEgzaminacyjna.Commands
                     List<string> hardwareIds = DevConExecutor.GetHardwareIds(devConConsoleOutput, HardwareName);
 
                     // wykonuj komende devcon enable na kazdym z hardware id urzadzenia
-                    var result01 = new List<string>();
+                    var enableResults = new List<string>();
                     foreach (var hardwareId in hardwareIds)
                     {
                         var cmdLine = string.Format(@"enable ""{0}""", hardwareId);
                         var enableCmdResult = DevConExecutor.CallDevCon(cmdLine);
-                        result01.AddRange(enableCmdResult);
+                        enableResults.AddRange(enableCmdResult);
                     }
                 }
             }

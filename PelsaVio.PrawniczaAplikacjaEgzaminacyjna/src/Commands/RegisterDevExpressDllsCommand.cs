@@ -31,8 +31,8 @@ namespace PelsaVio.PrawniczaAplikacjaEgzaminacyjna.Commands
         {
             // Libraries are taken from the current working directory, not the executable's folder,
             // so the process must start there.
-            string currentDirecotry = Directory.GetCurrentDirectory();
-            string path = Path.Combine(currentDirecotry, assemblyName + ".dll");
+            string currentDirectory = Directory.GetCurrentDirectory();
+            string path = Path.Combine(currentDirectory, assemblyName + ".dll");
 
             // The path is quoted so folders with spaces survive, e.g. /i "C:\Exam
             // Dir\DevExpress.Data.v11.2.dll".

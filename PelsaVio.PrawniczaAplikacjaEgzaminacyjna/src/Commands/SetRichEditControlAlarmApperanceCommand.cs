@@ -7,12 +7,12 @@ namespace PelsaVio.PrawniczaAplikacjaEgzaminacyjna.Commands
 
     public class SetRichEditControlAlarmApperanceCommand : CommandBase
     {
-        private RichEditControl controller;
+        private RichEditControl richEditControl;
       
 
-        public SetRichEditControlAlarmApperanceCommand(RichEditControl controller)
+        public SetRichEditControlAlarmApperanceCommand(RichEditControl richEditControl)
         {
-            this.controller = controller;
+            this.richEditControl = richEditControl;
         }
 
         protected override void DoExecute(CommandExecutor commandExecutor)
@@ -20,11 +20,11 @@ namespace PelsaVio.PrawniczaAplikacjaEgzaminacyjna.Commands
             Color color = Color.Red;
             // Both views are coloured so the alarm stays visible if the user switches between
             // draft and print layout.
-            controller.Views.DraftView.BackColor = color;
-            controller.Views.PrintLayoutView.BackColor = color;
+            richEditControl.Views.DraftView.BackColor = color;
+            richEditControl.Views.PrintLayoutView.BackColor = color;
             // ActiveView is set as well, in case it is neither of the two views above.
-            controller.ActiveView.BackColor = color;
-            ((Control)controller).GetContainerControl().ActiveControl.BackColor = color;
+            richEditControl.ActiveView.BackColor = color;
+            ((Control)richEditControl).GetContainerControl().ActiveControl.BackColor = color;
         }
     }
 }

@@ -17,24 +17,24 @@ namespace PelsaVio.PrawniczaAplikacjaEgzaminacyjna.Logging
         /// </summary>
         private static object syncObject = new Object();
 
-        private string logginPath;
+        private string loggingPath;
         private string loggingFileName;
         private string loggingFullFilePath;
 
         public bool IsGlobal { get; set; }
 
-        public FileLoggingProvider(bool isGlobal, string logName, string logginPath)
+        public FileLoggingProvider(bool isGlobal, string logName, string loggingPath)
         {
-            InitializeLogging(isGlobal, logName, logginPath);
+            InitializeLogging(isGlobal, logName, loggingPath);
         }
 
-        private void InitializeLogging(bool isGlobal, string logName, string logginPath)
+        private void InitializeLogging(bool isGlobal, string logName, string loggingPath)
         {
             var filesLogic = new FilesLogic();
             IsGlobal = isGlobal;
             loggingFileName = String.Format("zdajacy_{0}_{1}.log.txt", logName, filesLogic.GetActualTimeForFileName());
-            this.logginPath = logginPath;
-            loggingFullFilePath = Path.Combine(logginPath, loggingFileName);
+            this.loggingPath = loggingPath;
+            loggingFullFilePath = Path.Combine(loggingPath, loggingFileName);
             // A global log keeps an existing file with the same name, while a non-global log
             // always starts empty, because File.Create truncates.
             if (isGlobal)

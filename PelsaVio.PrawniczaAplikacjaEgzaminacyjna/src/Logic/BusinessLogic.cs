@@ -24,10 +24,10 @@ namespace PelsaVio.PrawniczaAplikacjaEgzaminacyjna.Logic
             commandExecutor.Execute(new UnregisterDevExpressDllsCommand());
         }
 
-        public void StartExam(String examNumber, RichEditBarController examBodyController,RichEditControl examEditorControllerer)
+        public void StartExam(String examNumber, RichEditBarController examBodyController,RichEditControl examEditorControl)
         {
             var currentSessionLogic = new CurrentSessionLogic();
-            currentSessionLogic.StartExamAndInitializeSession(examNumber,examBodyController, examEditorControllerer);
+            currentSessionLogic.StartExamAndInitializeSession(examNumber,examBodyController, examEditorControl);
         }
 
         public void StopExam()
@@ -38,21 +38,21 @@ namespace PelsaVio.PrawniczaAplikacjaEgzaminacyjna.Logic
 
         public String GetApplicationVersion()
         {
-            String comppiledVersion = Assembly.GetExecutingAssembly().GetName().Version.ToString();
-            int minorEnd = comppiledVersion.IndexOf('.', comppiledVersion.IndexOf('.') + 1);
+            String compiledVersion = Assembly.GetExecutingAssembly().GetName().Version.ToString();
+            int minorEnd = compiledVersion.IndexOf('.', compiledVersion.IndexOf('.') + 1);
 
-            String extractedVersion = String.Format("{0}.{1}", comppiledVersion.Substring(0, minorEnd), comppiledVersion.Substring(minorEnd + 1));
+            String extractedVersion = String.Format("{0}.{1}", compiledVersion.Substring(0, minorEnd), compiledVersion.Substring(minorEnd + 1));
             return extractedVersion;
         }
 
         public String GetApplicationVersionFullName()
         {
-            String comppiledFullNameVersion = Assembly.GetExecutingAssembly().GetName().Version.ToString();
-            int minorEnd = comppiledFullNameVersion.IndexOf('.', comppiledFullNameVersion.IndexOf('.') + 1);
+            String compiledFullNameVersion = Assembly.GetExecutingAssembly().GetName().Version.ToString();
+            int minorEnd = compiledFullNameVersion.IndexOf('.', compiledFullNameVersion.IndexOf('.') + 1);
 
             // Uses the same split after the minor part as GetApplicationVersion, with a prefix
             // and trailing spaces added.
-            String extractedFullNameVersion = String.Format("AZEP {0}.{1}   ", comppiledFullNameVersion.Substring(0, minorEnd), comppiledFullNameVersion.Substring(minorEnd + 1));
+            String extractedFullNameVersion = String.Format("AZEP {0}.{1}   ", compiledFullNameVersion.Substring(0, minorEnd), compiledFullNameVersion.Substring(minorEnd + 1));
             return extractedFullNameVersion;
         }
     }

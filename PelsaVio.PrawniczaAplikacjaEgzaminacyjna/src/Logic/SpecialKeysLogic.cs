@@ -210,9 +210,9 @@ namespace PelsaVio.PrawniczaAplikacjaEgzaminacyjna.Logic
         /// <summary>
         /// procedura checks whether multiple keys are pressed
         /// </summary>
-        private static bool AreKeysCombinationPressed(KBDLLHOOKSTRUCT objKeyInfo, Keys key01, Keys key02)
+        private static bool AreKeysCombinationPressed(KBDLLHOOKSTRUCT objKeyInfo, Keys key, Keys heldKey)
         {
-            if (IsKeyPressed(objKeyInfo, key01) && IsKeyStateDown(key02))
+            if (IsKeyPressed(objKeyInfo, key) && IsKeyStateDown(heldKey))
             {
                 return true;
             }
