@@ -32,7 +32,7 @@ namespace ExplorerManager {
                 UseShellExecute = true,
                 Verb = "runas"
             };
-            Process process = Process.Start(psi);
+            Process.Start(psi);
         }
     }
 }

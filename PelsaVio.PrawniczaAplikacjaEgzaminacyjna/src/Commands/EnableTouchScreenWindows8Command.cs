@@ -20,7 +20,7 @@ namespace PelsaVio.PrawniczaAplikacjaEgzaminacyjna.Commands
 
         private string HardwareName { get; set; }
 
-        protected override void DoExecute(PelsaVio.PrawniczaAplikacjaEgzaminacyjna.Commands.CommandExecutor commandExecutor)
+        protected override void DoExecute(CommandExecutor commandExecutor)
         {
             try 
             {

@@ -2,7 +2,6 @@ namespace PelsaVio.PrawniczaAplikacjaEgzaminacyjna.Commands
 {
     using DevExpress.XtraRichEdit;
     using System.Drawing;
-    using System.Windows.Forms;
 
 
     public class SetRichEditControlAlarmApperanceCommand : CommandBase
@@ -24,7 +23,7 @@ namespace PelsaVio.PrawniczaAplikacjaEgzaminacyjna.Commands
             richEditControl.Views.PrintLayoutView.BackColor = color;
             // ActiveView is set as well, in case it is neither of the two views above.
             richEditControl.ActiveView.BackColor = color;
-            ((Control)richEditControl).GetContainerControl().ActiveControl.BackColor = color;
+            richEditControl.GetContainerControl().ActiveControl.BackColor = color;
         }
     }
 }

@@ -7,7 +7,7 @@ namespace PelsaVio.PrawniczaAplikacjaEgzaminacyjna.ErrorHandler
     {
         public static void Log(Exception exception, EventLogEntryType type)
         {
-            var exceptionMessage = PelsaVio.PrawniczaAplikacjaEgzaminacyjna.ErrorHandler.ExceptionParser.ToString(exception);
+            var exceptionMessage = ExceptionParser.ToString(exception);
 
             try
             {

@@ -41,8 +41,7 @@ namespace PelsaVio.PrawniczaAplikacjaEgzaminacyjna.Logic
             String compiledVersion = Assembly.GetExecutingAssembly().GetName().Version.ToString();
             int minorEnd = compiledVersion.IndexOf('.', compiledVersion.IndexOf('.') + 1);
 
-            String extractedVersion = String.Format("{0}.{1}", compiledVersion.Substring(0, minorEnd), compiledVersion.Substring(minorEnd + 1));
-            return extractedVersion;
+            return String.Format("{0}.{1}", compiledVersion.Substring(0, minorEnd), compiledVersion.Substring(minorEnd + 1));
         }
 
         public String GetApplicationVersionFullName()
@@ -52,8 +51,7 @@ namespace PelsaVio.PrawniczaAplikacjaEgzaminacyjna.Logic
 
             // Uses the same split after the minor part as GetApplicationVersion, with a prefix
             // and trailing spaces added.
-            String extractedFullNameVersion = String.Format("AZEP {0}.{1}   ", compiledFullNameVersion.Substring(0, minorEnd), compiledFullNameVersion.Substring(minorEnd + 1));
-            return extractedFullNameVersion;
+            return String.Format("AZEP {0}.{1}   ", compiledFullNameVersion.Substring(0, minorEnd), compiledFullNameVersion.Substring(minorEnd + 1));
         }
     }
 }

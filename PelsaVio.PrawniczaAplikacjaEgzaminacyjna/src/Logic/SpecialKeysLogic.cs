@@ -23,7 +23,7 @@ namespace PelsaVio.PrawniczaAplikacjaEgzaminacyjna.Logic
         private static extern IntPtr GetModuleHandle(string name);
 
         [DllImport("user32.dll", CharSet = CharSet.Auto)]
-        private static extern short GetAsyncKeyState(System.Windows.Forms.Keys key);
+        private static extern short GetAsyncKeyState(Keys key);
         #endregion DllImports
 
         #region Fields
@@ -190,8 +190,7 @@ namespace PelsaVio.PrawniczaAplikacjaEgzaminacyjna.Logic
                 }
             }
             // not blocked
-            var notBlockedptr = CallNextHookEx(ptrHook, nCode, wp, lp);
-            return notBlockedptr;
+            return CallNextHookEx(ptrHook, nCode, wp, lp);
         }
 
         /// <summary>
@@ -199,8 +198,7 @@ namespace PelsaVio.PrawniczaAplikacjaEgzaminacyjna.Logic
         /// </summary>
         private static bool IsKeyPressed(KBDLLHOOKSTRUCT objKeyInfo, Keys key)
         {
-            // 0xFFFF = 1111 1111 1111 1111
-            if ((objKeyInfo.key & (Keys)0xFFFF) == (Keys)(key & (Keys)0xFFFF))
+            if ((objKeyInfo.key & Keys.KeyCode) == (key & Keys.KeyCode))
             {
                 return true;
             }

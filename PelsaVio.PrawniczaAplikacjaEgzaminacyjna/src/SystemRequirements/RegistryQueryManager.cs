@@ -11,8 +11,7 @@ namespace PelsaVio.PrawniczaAplikacjaEgzaminacyjna.SystemRequirements
         {
             bool result = false;
             string keyName = @"SOFTWARE\Microsoft\NET Framework Setup\NDP\v3.5";
-            RegistryKey localMachineKey = Registry.LocalMachine;
-            RegistryKey net35RegKey = localMachineKey.OpenSubKey(keyName);
+            RegistryKey net35RegKey = Registry.LocalMachine.OpenSubKey(keyName);
             if (net35RegKey != null)
             {
                 object sp = net35RegKey.GetValue("SP");
